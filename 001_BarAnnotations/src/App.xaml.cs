@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace BarAnnotations
+{
+    public partial class App : Application
+    {
+    }
+}

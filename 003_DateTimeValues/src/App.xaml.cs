@@ -1,0 +1,7 @@
+namespace DateTimeValues
+{
+    public partial class App : System.Windows.Application
+    {
+
+    }
+}
