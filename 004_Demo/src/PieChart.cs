@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using MindFusion.Charting.Wpf;
-using MindFusion.Charting.Samples;  
 
 namespace Demo
 {
@@ -26,8 +25,8 @@ namespace Demo
             // The same month list feeds both the inner and the outer labels.
             series.InnerLabel = months;
             series.OuterLabel = months;
-            series.Fills = MindFusion.Charting.Samples.Utilities.GetGradientStrokes();
-            series.Strokes = MindFusion.Charting.Samples.Utilities.GetGradientFills();
+            series.Fills = Utilities.GetGradientStrokes();
+            series.Strokes = Utilities.GetGradientFills();
             // Removes any series from the markup so that Series[0] is always this series, which
             // the handlers rely on.
             this.pieChart.Series.Clear();

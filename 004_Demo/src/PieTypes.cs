@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using MindFusion.Charting.Wpf;
-using MindFusion.Charting.Samples;
 
 namespace Demo
 {
