@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows;
 using MindFusion.Charting.Wpf;
+using Demo;
 using System.Windows.Controls;
 using System.Windows.Media.Effects;
 
