@@ -44,6 +44,8 @@ namespace DateTimeValues
             firstSeries.XData.Add(xDate_3.ToOADate());
             firstSeries.XData.Add(xDate_4.ToOADate());
             firstSeries.XData.Add(xDate_5.ToOADate());
+            firstSeries.XData.Add(xDate_6.ToOADate());
+            firstSeries.XData.Add(xDate_7.ToOADate());
             firstSeries.YData = new double[] {  228, 213, -34, -56,
                                                 109, -40, -69, 38 };
 
@@ -71,6 +73,8 @@ namespace DateTimeValues
             secondSeries.X2Data.Add(x2Date_3.ToOADate());
             secondSeries.X2Data.Add(x2Date_4.ToOADate());
             secondSeries.X2Data.Add(x2Date_5.ToOADate());
+            secondSeries.X2Data.Add(x2Date_6.ToOADate());
+            secondSeries.X2Data.Add(x2Date_7.ToOADate());
 
             secondSeries.YData = new double[] {  128, 113, 134, 156,
                                                  -45, 109,  88, -54 };
