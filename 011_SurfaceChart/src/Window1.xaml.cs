@@ -61,7 +61,7 @@ namespace SurfaceChart
                 SurfaceSeries series = surfaceChart.Series[0] as SurfaceSeries;
                 if(series == null) return;
 
-				RayMeshGeometry3DHitTestResult hit = (RayMeshGeometry3DHitTestResult)VisualTreeHelper.HitTest(surfaceChart.GetViewport3D(), e.GetPosition(surfaceChart.GetViewport3D()));
+				RayMeshGeometry3DHitTestResult hit = VisualTreeHelper.HitTest(surfaceChart.GetViewport3D(), e.GetPosition(surfaceChart.GetViewport3D())) as RayMeshGeometry3DHitTestResult;
 				if(hit != null)
 				{
                     // Capturing the mouse makes sure MouseUp reaches the chart even if the pointer
