@@ -113,10 +113,11 @@ namespace HitTest
                 lineChart1.Series.Add(ls);
             }
 
+            // Each series runs 10000 above the one before it, so no line hides another.
             (lineChart1.Series[0] as LineSeries).YData = new double[] { 43000, 25000, 37000, 26000 };
-            (lineChart1.Series[1] as LineSeries).YData = new double[] { 43000, 25000, 37000, 26000 };
-            (lineChart1.Series[2] as LineSeries).YData = new double[] { 43000, 25000, 37000, 26000 };
-            (lineChart1.Series[3] as LineSeries).YData = new double[] { 43000, 25000, 37000, 26000 };
+            (lineChart1.Series[1] as LineSeries).YData = new double[] { 53000, 35000, 47000, 36000 };
+            (lineChart1.Series[2] as LineSeries).YData = new double[] { 63000, 45000, 57000, 46000 };
+            (lineChart1.Series[3] as LineSeries).YData = new double[] { 73000, 55000, 67000, 56000 };
 
             // Redraw once, after all four YData arrays have been replaced, so the chart reflects
             // the final values rather than the zero placeholders.
