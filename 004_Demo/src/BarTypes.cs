@@ -228,11 +228,11 @@ namespace Demo
             _barChart.XAxisSettings.Interval = 50;
             _barChart.XAxisSettings.Title = "Sales";
             _barChart.XAxisSettings.LabelType = LabelType.Data;
-            _barChart.YAxisSettings.LabelType = LabelType.Time;
+            _barChart.YAxisSettings.LabelType = LabelType.Path;
             _barChart.YAxisSettings.Interval = 1;
             _barChart.YAxisSettings.Title = "Month";
             // Labels come from the Month property of each data item, which is why the label type
-            // on this axis is Time rather than Data.
+            // on this axis is Path rather than Data.
             _barChart.YLabelPath = "Month";
         }
 
@@ -241,7 +241,7 @@ namespace Demo
             _barChart.YAxisSettings.Interval = 50;
             _barChart.YAxisSettings.Title = "Sales";
             _barChart.YAxisSettings.LabelType = LabelType.Data;
-            _barChart.XAxisSettings.LabelType = LabelType.Time;
+            _barChart.XAxisSettings.LabelType = LabelType.Path;
             _barChart.XAxisSettings.Interval = 1;
             _barChart.XAxisSettings.Title = "Month";
             _barChart.XLabelPath = "Month";
