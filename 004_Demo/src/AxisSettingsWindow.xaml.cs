@@ -84,9 +84,9 @@ namespace Demo
 
 			for (int i = 0; i < splName.Length; i++)
 			{
-				// Any character that is not a digit rejects the whole text; "12" is accepted,
-				// while "1.5" restores the last stored value.
-				if (!char.IsDigit(splName[i]) || (i == 0 && splName[i] == '-'))
+				// Any character that is not a digit, other than a leading minus, rejects the whole
+				// text; "12" and "-12" are accepted, while "1.5" restores the last stored value.
+				if (!char.IsDigit(splName[i]) && !(i == 0 && splName[i] == '-'))
 				{
 					dowhile = true;
 					break;
@@ -104,7 +104,7 @@ namespace Demo
 				if (box.Name == "intervalBox")
 					box.Text = settings.Interval.ToString();
 			}
-			else if (box.Text != "")
+			else if (box.Text != "" && box.Text != "-")
 			{
 				if (box.Name == "minValueBox")
 					settings.MinValue = double.Parse(box.Text);
