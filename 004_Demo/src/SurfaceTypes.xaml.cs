@@ -132,9 +132,9 @@ namespace Demo
                     surfaceChart.Scale -= 40;
                 else
                 {
-                    // A scale of 30 cannot drop by 40. It is clamped to 1, and the 10 units that
+                    // A scale of 30 cannot drop by 40. It is clamped to 1, and the 11 units that
                     // were left over are stored for the return trip.
-                    scaleBuffer = Math.Abs(surfaceChart.Scale - 40);
+                    scaleBuffer = Math.Abs(surfaceChart.Scale - 1 - 40);
                     surfaceChart.Scale = 1;
                 }
             }
