@@ -23,10 +23,10 @@ namespace Demo
 			radarChart.Series.Clear();
 			RadarSeries radarSeries = new RadarSeries();
 			radarSeries.Data = new double[] { 50, 57, 85, 66, 80, 88 };
-			// Palette index 5 requires each of the three lists to hold at least six brushes.
-			Brush fill = brushes[5];
-			Brush fillTrans = brushesTrans[5];
-			Brush stroke = strokes[5];
+			// Palette index 2 requires each of the three lists to hold at least three brushes.
+			Brush fill = brushes[2];
+			Brush fillTrans = brushesTrans[2];
+			Brush stroke = strokes[2];
 			radarSeries.Fills.Add(fillTrans);
 			radarSeries.Strokes.Add(stroke);
 			radarSeries.LabelBackground = fill;
