@@ -60,8 +60,8 @@ namespace Demo
             barChart.XLabels = new string[]{"Jan","Feb", "Mar", "Apr", "May", "Jun", "Jul", "Aug"};
             barChart.XAxisSettings.LabelType = MindFusion.Charting.Wpf.LabelType.Custom;
             barChart.XAxisSettings.MinValue = 0;
-            // MaxValue 8 with MinValue 0 leaves room so that bars at 1 and 8 are not clipped.
-            barChart.XAxisSettings.MaxValue = 8;
+            // MaxValue 9 with MinValue 0 leaves room so that bars at 1 and 8 are not clipped.
+            barChart.XAxisSettings.MaxValue = 9;
             barChart.XAxisSettings.Title = "Months";
             barChart.XAxisSettings.LabelOffset = 10;
             barChart.XAxisSettings.TitleOffset = 10;

@@ -90,7 +90,7 @@ namespace Demo
             {
                 annotation.AnnotationType = AnnotationType.Ellipse;
                 annotation.Stroke = Utilities.GetGradientStrokes()[dayOfWeek.SelectedIndex];
-                annotation.Fill = Utilities.GetGradientStrokes()[dayOfWeek.SelectedIndex];
+                annotation.Fill = Utilities.GetGradientFills()[dayOfWeek.SelectedIndex];
             }
             if (index == 2)
             {

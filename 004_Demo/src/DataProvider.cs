@@ -6,9 +6,8 @@ namespace Demo
 	{
 		public DataProvider(double min, double max)
 		{
-			// Seeding from the current second gives two providers made within the same second the
-			// same sequence.
-			_r = new Random(DateTime.Now.Second);
+			// The default seed comes from the system tick count, not from one of 60 seconds.
+			_r = new Random();
 			_min = min;
 			_max = max;
 			// The first step is measured from the midpoint of the range.

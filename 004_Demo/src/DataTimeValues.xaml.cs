@@ -72,7 +72,7 @@ namespace Demo {
             lineChart1.XAxisSettings.LabelRotationAngle = 35;
             lineChart1.XAxisSettings.Title = "";
             lineChart1.XAxisSettings.Tick = 5;
-            lineChart1.XAxisSettings.Title = "2011";
+            lineChart1.XAxisSettings.Title = "2012";
             lineChart1.YAxisSettings.Title = "(inches)";
             lineChart1.Y2AxisSettings.Title = "(santimeters)";
             var labels = new List<string>();
