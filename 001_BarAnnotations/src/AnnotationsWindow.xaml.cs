@@ -97,7 +97,7 @@ namespace BarAnnotations
             bars.Annotations.Add(annotation);
 
             annotation = new MindFusion.Charting.Wpf.Annotation();
-            // Several annotations may share an Index. This one and Snack below both sit on
+            // Several annotations may share an Index. This one and Lunch above both sit on
             // Tuesday.
             annotation.Index = 1;
             annotation.Label = "Snack";
