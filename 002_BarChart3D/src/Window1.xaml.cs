@@ -32,7 +32,6 @@ namespace BarChart3D
 		public Window1()
 		{
 			InitializeComponent();
-            InitializeComponent();
             this.Background = new LinearGradientBrush(Colors.SteelBlue, Colors.White, 0);
             barChart3D.Series.Clear();
             brushesList = new List<Brush>();
