@@ -79,21 +79,21 @@ namespace Demo
 
 		private void SetTextBox(TextBox box)
 		{
-			String splName = box.Text;
-			bool dowhile = false;
+			String text = box.Text;
+			bool invalid = false;
 
-			for (int i = 0; i < splName.Length; i++)
+			for (int i = 0; i < text.Length; i++)
 			{
 				// Any character that is not a digit, other than a leading minus, rejects the whole
 				// text; "12" and "-12" are accepted, while "1.5" restores the last stored value.
-				if (!char.IsDigit(splName[i]) && !(i == 0 && splName[i] == '-'))
+				if (!char.IsDigit(text[i]) && !(i == 0 && text[i] == '-'))
 				{
-					dowhile = true;
+					invalid = true;
 					break;
 				}
 			}
 
-			if (dowhile)
+			if (invalid)
 			{
 				if (box.Name == "minValueBox")
 					box.Text = settings.MinValue.ToString();

@@ -74,20 +74,20 @@ namespace Demo
 			// assigned.
 			if (pieChart != null)
 			{
-				SeriesLegend Seriellegend = pieChart.Legends[0] as SeriesLegend;
+				SeriesLegend legend = pieChart.Legends[0] as SeriesLegend;
 				switch (verticalAlignment.SelectedIndex)
 				{
 					case 0:
-						Seriellegend.VerticalAlignment = System.Windows.VerticalAlignment.Top; //top
+						legend.VerticalAlignment = System.Windows.VerticalAlignment.Top; //top
 						break;
 					case 1:
-						Seriellegend.VerticalAlignment = System.Windows.VerticalAlignment.Center; //middle
+						legend.VerticalAlignment = System.Windows.VerticalAlignment.Center; //middle
 						break;
 					case 2:
-						Seriellegend.VerticalAlignment = System.Windows.VerticalAlignment.Bottom; //bottom
+						legend.VerticalAlignment = System.Windows.VerticalAlignment.Bottom; //bottom
 						break;
 					case 3:
-						Seriellegend.VerticalAlignment = System.Windows.VerticalAlignment.Stretch;	//stretch
+						legend.VerticalAlignment = System.Windows.VerticalAlignment.Stretch;	//stretch
 						break;
 				}
 			}
@@ -98,20 +98,20 @@ namespace Demo
 		{
 			if (pieChart != null)
 			{
-				SeriesLegend Seriellegend = pieChart.Legends[0] as SeriesLegend;
+				SeriesLegend legend = pieChart.Legends[0] as SeriesLegend;
 				switch (horizontalAlignment.SelectedIndex)
 				{
 					case 0:
-						Seriellegend.HorizontalAlignment = System.Windows.HorizontalAlignment.Left; //left
+						legend.HorizontalAlignment = System.Windows.HorizontalAlignment.Left; //left
 						break;
 					case 1:
-						Seriellegend.HorizontalAlignment = System.Windows.HorizontalAlignment.Center;	//center
+						legend.HorizontalAlignment = System.Windows.HorizontalAlignment.Center;	//center
 						break;
 					case 2:
-						Seriellegend.HorizontalAlignment = System.Windows.HorizontalAlignment.Right; //right
+						legend.HorizontalAlignment = System.Windows.HorizontalAlignment.Right; //right
 						break;
 					case 3:
-						Seriellegend.HorizontalAlignment = System.Windows.HorizontalAlignment.Stretch;	//Stretch
+						legend.HorizontalAlignment = System.Windows.HorizontalAlignment.Stretch;	//Stretch
 						break;
 				}
 			}
@@ -122,20 +122,20 @@ namespace Demo
 		{
 			if (pieChart != null)
 			{
-				SeriesLegend Seriellegend = pieChart.Legends[0] as SeriesLegend;
+				SeriesLegend legend = pieChart.Legends[0] as SeriesLegend;
 				switch (border.SelectedIndex)
 				{
 					case 0:
-						Seriellegend.BorderThickness = new Thickness(0);
-						Seriellegend.CornerRadius = new CornerRadius(0);
+						legend.BorderThickness = new Thickness(0);
+						legend.CornerRadius = new CornerRadius(0);
 						break;
 					case 1:
-						Seriellegend.BorderThickness = new Thickness(2);
-						Seriellegend.CornerRadius = new CornerRadius(0);
+						legend.BorderThickness = new Thickness(2);
+						legend.CornerRadius = new CornerRadius(0);
 						break;
 					case 2:
-						Seriellegend.BorderThickness = new Thickness(2);
-						Seriellegend.CornerRadius = new CornerRadius(5);
+						legend.BorderThickness = new Thickness(2);
+						legend.CornerRadius = new CornerRadius(5);
 						break;
 				}
 			}

@@ -7,7 +7,7 @@ namespace Demo
     public partial class PieTypes3D 
     {
         SalesList sales;
-        PieSeries seriestSmall;
+        PieSeries seriesSmall;
         PieSeries seriesBig;
 
         /// <summary>
@@ -36,7 +36,7 @@ namespace Demo
             // remove it and put it back at index 0.
             for (int i = 0; i < 2; i++)
             {
-                // Creata pie chart series.
+                // Create a pie chart series.
                 PieSeries pieSeries = new PieSeries 
             	                         { 
             	                         	OuterLabelOffset = 3, 
@@ -52,7 +52,7 @@ namespace Demo
                     pieSeries.Fills = Utilities.GetGradientFills(false, 230);
 
                     pieSeries.OuterLabelType = LabelType.Values;
-                    seriestSmall = pieSeries;
+                    seriesSmall = pieSeries;
                 }
                 else 
                 {
@@ -233,13 +233,13 @@ namespace Demo
         private void CheckBox_Checked_1(object sender, RoutedEventArgs e)
         {
             // The series object is kept in a field, so it can be added back later.
-            pieChart3D1.Series.Remove(seriestSmall);
+            pieChart3D1.Series.Remove(seriesSmall);
         }
 
         private void CheckBox_Unchecked_1(object sender, RoutedEventArgs e)
         {
             // Inserting at index 0 puts it back as the inner series, ahead of seriesBig.
-            pieChart3D1.Series.Insert(0, seriestSmall);
+            pieChart3D1.Series.Insert(0, seriesSmall);
         }
     }
 }

@@ -119,20 +119,20 @@ namespace Demo
 			return;
 		
 		// Index 0 maps to YValue here, unlike the chart-level combos, where it maps to Inside.
-		ComboBox cbOuter = sender as ComboBox;
+		ComboBox cbSeries = sender as ComboBox;
 		foreach (ChartSeries series in radarChart.Series)
 		{
 			if (series is RadarSeries)
 			{
 				RadarSeries radarSeries = series as RadarSeries;
 				// A SelectedIndex of -1 leaves the label type unchanged.
-				if (cbOuter.SelectedIndex == 0)
+				if (cbSeries.SelectedIndex == 0)
 					radarSeries.LabelType = LabelType.YValue;
-				if (cbOuter.SelectedIndex == 1)
+				if (cbSeries.SelectedIndex == 1)
 					radarSeries.LabelType = LabelType.Outside;
-				if (cbOuter.SelectedIndex == 2)
+				if (cbSeries.SelectedIndex == 2)
 					radarSeries.LabelType = LabelType.InnerOutward;
-				if (cbOuter.SelectedIndex == 3)
+				if (cbSeries.SelectedIndex == 3)
 					radarSeries.LabelType = LabelType.OuterOutward;
 			}
 		}
@@ -143,8 +143,8 @@ namespace Demo
 		if (radarChart == null)
 			return;
 		
-		Slider Slider = sender as Slider;
-		radarChart.OuterLabelOffset = Slider.Value;
+		Slider slider = sender as Slider;
+		radarChart.OuterLabelOffset = slider.Value;
 	}
 	
 	private void InnerSlider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
