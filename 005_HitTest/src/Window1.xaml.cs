@@ -61,7 +61,6 @@ namespace HitTest
 
 
             //LineChart
-            var r = new Random();
             lineChart1.Padding = new Thickness(0);
             lineChart1.Foreground = System.Windows.Media.Brushes.White;
             lineChart1.XAxisSettings.Title = "";
@@ -419,7 +418,7 @@ namespace HitTest
                                 str1 = "Profit/Loss:";
                                 // The shown amount is the series' YData entry at the scatter's
                                 // index multiplied by (SeriesIndex + 1). For example, series 2 at
-                                // index 1 gives 25000 * 3 = 75000, shown as "$ 75,000".
+                                // index 1 gives 45000 * 3 = 135000, shown as "$ 135,000".
                                 str2 = ((double)(lineChart1.Series[scatter.SeriesIndex] as LineSeries).YData[scatter.ScatterIndex] * (scatter.SeriesIndex + 1)).ToString("$ 0,0");
                             }
 
@@ -448,7 +447,7 @@ namespace HitTest
             }
         }
 
-        private void butto7n1_Click(object sender, RoutedEventArgs e)
+        private void button1_Click(object sender, RoutedEventArgs e)
         {
             // Only the displayed list is cleared; the charts and the detail setting are left
             // unchanged.
