@@ -51,7 +51,7 @@ namespace SurfaceChart
 
 		private void viewport3D_MouseDown(object sender, MouseButtonEventArgs e)
 		{
-			// Performs a hiting test on the 3D scene
+			// Performs a hit test on the 3D scene
             if(currentBehavior == 1)
 			{
 				// Lets drawing start on an empty chart.
