@@ -19,8 +19,6 @@ namespace Demo
         List<double> yData;
         List<double> progressData;
 
-        Random r = new Random();
-
         public BarChart()
         {
             InitializeComponent();
