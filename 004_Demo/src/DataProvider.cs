@@ -6,7 +6,7 @@ namespace Demo
 	{
 		public DataProvider(double min, double max)
 		{
-			// The default seed comes from the system tick count, not from one of 60 seconds.
+			// The default seed comes from the system tick count.
 			_r = new Random();
 			_min = min;
 			_max = max;
