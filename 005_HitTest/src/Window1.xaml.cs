@@ -417,9 +417,9 @@ namespace HitTest
                             {
                                 str1 = "Profit/Loss:";
                                 // The shown amount is the series' YData entry at the scatter's
-                                // index multiplied by (SeriesIndex + 1). For example, series 2 at
-                                // index 1 gives 45000 * 3 = 135000, shown as "$ 135,000".
-                                str2 = ((double)(lineChart1.Series[scatter.SeriesIndex] as LineSeries).YData[scatter.ScatterIndex] * (scatter.SeriesIndex + 1)).ToString("$ 0,0");
+                                // index, the value the marker is plotted at. For example, series 2
+                                // at index 1 is 45000, shown as "$ 45,000".
+                                str2 = ((double)(lineChart1.Series[scatter.SeriesIndex] as LineSeries).YData[scatter.ScatterIndex]).ToString("$ 0,0");
                             }
 
                             TextBlock tx1 = new TextBlock();
